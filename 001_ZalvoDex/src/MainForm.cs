@@ -357,7 +357,7 @@ namespace ZalvoDex
 				folderPath += "Selnevel Electronics\\Scanner drivers\\log\\logsetting.ini";
 				// A missing file or key gives the default of 10. Only a Mode of 100 turns writelog
 				// on, and every other value turns it off.
-				uint privateProfileInt = inifile_RW.GetPrivateProfileInt("Log", "Mode", 10U, folderPath);
+				uint privateProfileInt = inifile_RW.GetPrivateProfileInt("Log", "Mode", 10, folderPath);
 				// Creating a key under HKLM needs administrative rights. A refusal throws and is
 				// reported by the catch below.
 				global::Microsoft.Win32.RegistryKey registryKey = global::Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Selnevel Electronics Inc.\\SMS");

@@ -36,7 +36,7 @@ namespace ScannerManagementService
                     _AppFilePath += "\\";
                 }
 
-                _AppFilePath += @"ExampleVendor\SMS\";
+                _AppFilePath += @"Selnevel Electronics\SMS\";
                 return _AppFilePath + "SMSServiceConfig.xml";
             }
         }
@@ -95,7 +95,7 @@ namespace ScannerManagementService
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(SMSConfig));
-                // FileMode.Create overwrites any existing file. The ExampleVendor\SMS folder must
+                // FileMode.Create overwrites any existing file. The Selnevel Electronics\SMS folder must
                 // already exist, or this throws.
                 FileStream fs = new FileStream(this.AppFilePath, FileMode.Create);
                 serializer.Serialize(fs, this);
