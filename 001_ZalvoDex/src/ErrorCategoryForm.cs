@@ -74,16 +74,16 @@ namespace ZalvoDex
                 }
 
                 this.ErrorCategory = category;
-                // DialogResult is already OK from the button, so the caller sees OK.
-                this.Close();
+                // Setting OK here, not on the button, closes the dialog only when a type is
+                // chosen: Mono closes a modal form as soon as a button sets its DialogResult.
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, CeiLocalize.Instance.Loc("Error event setting"),
                                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
-                // OKButton's DialogResult.OK would close the form after this handler. Setting None
-                // keeps the form open and leaves ErrorCategory unchanged.
+                // Setting None keeps the form open and leaves ErrorCategory unchanged.
                 this.DialogResult = DialogResult.None;
             }
         }
