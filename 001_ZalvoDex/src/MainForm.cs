@@ -294,7 +294,7 @@ namespace ZalvoDex
 			catch (global::System.Exception ex2)
 			{
 				this._Log.CeiInfoWriteLog(ex2.Message, LOGTYPE.CEIINFOLOG_NONE);
-				global::System.Windows.Forms.MessageBox.Show(new AgentConnectionException().Message, CeiLocalize.Instance.Loc("Selnevel Scanner Management Agent"), global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+				global::System.Windows.Forms.MessageBox.Show(ex2.Message, CeiLocalize.Instance.Loc("Selnevel Scanner Management Agent"), global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
 			}
 		}
 
