@@ -86,7 +86,9 @@ namespace ZalvoDex.Tests
 			UI.Set(form, "ErrorType", 6u);
 			TextBox port = UI.Get<TextBox>(form, "Port_textBox");
 			port.Text = "";
-			Assert.Equal(new[] { "No port number has been set. Set a port number." }, UI.Run(() => UI.Call(form, "OKButton_Click")));
+			string noPort = "No port number has been set. Set a port number.";
+			Assert.Equal(new[] { noPort }, UI.Run(() => UI.Call(form, "OKButton_Click")));
+			Assert.Equal(new[] { noPort }, UI.Run(() => UI.Call(form, "SSL_Btn_Click")));
 			Assert.False(form.IsDisposed);
 			port.Text = "8443";
 			UI.Get<RadioButton>(form, "HTTTPS_radioButton").Checked = true;
