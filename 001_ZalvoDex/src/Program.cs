@@ -8,7 +8,6 @@ namespace ZalvoDex
 		[STAThread]
 		private static void Main()
 		{
-			Application.EnableVisualStyles();
 			Application.Run(new MainForm());
 		}
 	}
