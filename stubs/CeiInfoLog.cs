@@ -67,6 +67,8 @@ namespace ZalvoDex
 				cancelButton.DialogResult = DialogResult.Cancel;
 				cancelButton.SetBounds(126, 44, 80, 23);
 				dialog.Controls.AddRange(new Control[] { logCheckBox, okButton, cancelButton });
+				dialog.AcceptButton = okButton;
+				dialog.CancelButton = cancelButton;
 				dialog.Text = CeiLocalize.Instance.Loc("Log settings");
 				dialog.ClientSize = new System.Drawing.Size(218, 79);
 				dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
