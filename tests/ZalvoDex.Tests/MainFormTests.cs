@@ -214,6 +214,7 @@ namespace ZalvoDex.Tests
 		[Fact]
 		public void AgentDown_StartSendAndOkShowTheConnectionMessage()
 		{
+			UI.Data("SMS");
 			string expected = new AgentConnectionException().Message;
 			MainForm form = null;
 			Assert.Equal(new[] { expected }, UI.Run(() => form = new MainForm()));
