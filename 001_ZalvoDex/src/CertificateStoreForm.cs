@@ -95,9 +95,10 @@ namespace ZalvoDex
                         if (DialogResult.OK != passwordDialog.ShowDialog())
                             return;
                         X509Certificate2Collection certificates = new X509Certificate2Collection();
-                        // PersistKeySet keeps the imported private key after this collection is
-                        // gone, which the HTTPS binding needs.
-                        certificates.Import(ofd.FileName, passwordDialog.Password, X509KeyStorageFlags.PersistKeySet);
+                        // MachineKeySet puts the private key in the machine's key store, where the
+                        // HTTPS binding looks for it, and PersistKeySet keeps it after this
+                        // collection is gone.
+                        certificates.Import(ofd.FileName, passwordDialog.Password, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
 
                         // 証明書から、現在時刻が有効期間以内のものを抽出します。
                         if (certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false).Count == 0)
