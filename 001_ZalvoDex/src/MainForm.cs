@@ -227,7 +227,7 @@ namespace ZalvoDex
 				{
 					throw new global::System.Exception(CeiLocalize.Instance.Loc("No port number has been set. Set a port number."));
 				}
-				this._ServiceConfig.PortNum = long.Parse(this.Port_textBox.Text);
+				this._ServiceConfig.PortNum = long.Parse(this.Port_textBox.Text, global::System.Globalization.NumberStyles.Integer | global::System.Globalization.NumberStyles.AllowThousands);
 				if (this.HTTTPS_radioButton.Checked)
 				{
 					this._ServiceConfig.Transporte = 1L;
@@ -510,7 +510,7 @@ namespace ZalvoDex
 				{
 					throw new global::System.Exception(CeiLocalize.Instance.Loc("No port number has been set. Set a port number."));
 				}
-				certificateStoreForm.PortNumber = long.Parse(this.Port_textBox.Text);
+				certificateStoreForm.PortNumber = long.Parse(this.Port_textBox.Text, global::System.Globalization.NumberStyles.Integer | global::System.Globalization.NumberStyles.AllowThousands);
 				certificateStoreForm.ShowDialog();
 			}
 			catch (global::System.Exception ex)

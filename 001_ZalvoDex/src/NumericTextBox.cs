@@ -53,7 +53,7 @@ namespace ZalvoDex
 		/// <summary>
 		/// Empty text makes IntValue and DecimalValue throw FormatException.
 		/// </summary>
-		public int IntValue { get { return Int32.Parse(this.Text); } }
+		public int IntValue { get { return Int32.Parse(this.Text, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands); } }
 		public decimal DecimalValue { get { return Decimal.Parse(this.Text); } }
 
 		public bool AllowSpace

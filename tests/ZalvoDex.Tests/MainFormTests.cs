@@ -90,7 +90,7 @@ namespace ZalvoDex.Tests
 			Assert.Equal(new[] { noPort }, UI.Run(() => UI.Call(form, "OKButton_Click")));
 			Assert.Equal(new[] { noPort }, UI.Run(() => UI.Call(form, "SSL_Btn_Click")));
 			Assert.False(form.IsDisposed);
-			port.Text = "8443";
+			port.Text = "8" + CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator + "443";
 			UI.Get<RadioButton>(form, "HTTTPS_radioButton").Checked = true;
 			UI.Get<RadioButton>(form, "Windows_radioButton").Checked = true;
 			Assert.Empty(UI.Run(() => UI.Call(form, "OKButton_Click")));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -21,6 +22,10 @@ namespace ZalvoDex.Tests
 		{
 			PortBox box = new PortBox();
 			Assert.Equal(new[] { false, false, true, true }, "7\ba ".Select(box.Refuses));
+			string separator = CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator;
+			Assert.False(box.Refuses(separator[0]));
+			box.Text = "8" + separator + "443";
+			Assert.Equal(8443, box.IntValue);
 		}
 
 		[Fact]
