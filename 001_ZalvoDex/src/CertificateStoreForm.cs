@@ -273,12 +273,14 @@ namespace ZalvoDex
         /// </summary>
         private int RunCommandLine(string filePath, string arguments)
         {
-            Process p = new Process();
-            p.StartInfo = new ProcessStartInfo(filePath, arguments);
-            p.StartInfo.UseShellExecute = false;
-            p.Start();
-            p.WaitForExit(10000);
-            return p.ExitCode;
+            using (Process p = new Process())
+            {
+                p.StartInfo = new ProcessStartInfo(filePath, arguments);
+                p.StartInfo.UseShellExecute = false;
+                p.Start();
+                p.WaitForExit(10000);
+                return p.ExitCode;
+            }
         }
 
         /// <summary>

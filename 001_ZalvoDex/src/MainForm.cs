@@ -214,6 +214,8 @@ namespace ZalvoDex
 			{
 				this._Log.CeiInfoWriteLog(ex2.Message, LOGTYPE.CEIINFOLOG_NONE);
 				global::System.Windows.Forms.MessageBox.Show(ex2.Message, CeiLocalize.Instance.Loc("Selnevel Scanner Management Agent"), global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Exclamation);
+				// The settings were not all read, so OK would write the defaults over them.
+				this.OKButton.Enabled = false;
 			}
 		}
 
@@ -266,7 +268,7 @@ namespace ZalvoDex
 				// have already been saved by this point.
 				try
 				{
-					global::System.ServiceProcess.ServiceController serviceController = new global::System.ServiceProcess.ServiceController("ScannerManagementService");
+					using (global::System.ServiceProcess.ServiceController serviceController = new global::System.ServiceProcess.ServiceController("ScannerManagementService"))
 					// Only a running service is restarted, so a stopped service stays stopped and
 					// picks up the new settings whenever it next starts.
 					if (serviceController.Status == global::System.ServiceProcess.ServiceControllerStatus.Running)
@@ -360,7 +362,7 @@ namespace ZalvoDex
 				uint privateProfileInt = inifile_RW.GetPrivateProfileInt("Log", "Mode", 10, folderPath);
 				// Creating a key under HKLM needs administrative rights. A refusal throws and is
 				// reported by the catch below.
-				global::Microsoft.Win32.RegistryKey registryKey = global::Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Selnevel Electronics Inc.\\SMS");
+				using (global::Microsoft.Win32.RegistryKey registryKey = global::Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Selnevel Electronics Inc.\\SMS"))
 				if (registryKey != null)
 				{
 					if (privateProfileInt == 100U)
@@ -425,6 +427,7 @@ namespace ZalvoDex
 				{
 					this.ErrorType = (uint)errorCategoryForm.ErrorCategory;
 				}
+				errorCategoryForm.Dispose();
 			}
 			catch (global::System.Exception ex)
 			{
@@ -512,6 +515,7 @@ namespace ZalvoDex
 				}
 				certificateStoreForm.PortNumber = long.Parse(this.Port_textBox.Text, global::System.Globalization.NumberStyles.Integer | global::System.Globalization.NumberStyles.AllowThousands);
 				certificateStoreForm.ShowDialog();
+				certificateStoreForm.Dispose();
 			}
 			catch (global::System.Exception ex)
 			{

@@ -150,20 +150,19 @@ namespace ZalvoDex
 					XmlSerializer ser = new XmlSerializer(typeof(SMSConfig));
 
 					//Create a fileStream that reads from the config file
-					System.IO.FileStream file = new System.IO.FileStream(AppFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
+					using (System.IO.FileStream file = new System.IO.FileStream(AppFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+					{
+						//Use the serilizer object "de-serialize" the xml document in the FileStream createed above
+						SMSConfig readConfig = (SMSConfig)ser.Deserialize(file);
 
-					//Use the serilizer object "de-serialize" the xml document in the FileStream createed above
-					SMSConfig readConfig = (SMSConfig)ser.Deserialize(file);
+						//Copy the read in values into this config
+						this.Transporte = readConfig.Transporte;
 
-					//Copy the read in values into this config
-					this.Transporte = readConfig.Transporte;
-
-					this.Authentication = readConfig.Authentication;
-					this.PortNum = readConfig.PortNum;
-					this.maxBufferSize = readConfig.maxBufferSize;
-					this.maxReceivedMessageSize = readConfig.maxReceivedMessageSize;
-
-					file.Close();
+						this.Authentication = readConfig.Authentication;
+						this.PortNum = readConfig.PortNum;
+						this.maxBufferSize = readConfig.maxBufferSize;
+						this.maxReceivedMessageSize = readConfig.maxReceivedMessageSize;
+					}
 				}
 			}
 			catch (Exception ex)
