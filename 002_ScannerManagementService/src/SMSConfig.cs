@@ -64,22 +64,23 @@ namespace ScannerManagementService
                 if (File.Exists(this.AppFilePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(SMSConfig));
-                    FileStream fs = new FileStream(this.AppFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-                    XmlReaderSettings settings = new XmlReaderSettings();
-                    // DTD processing is turned off and no resolver is set, so the file cannot pull
-                    // in external entities or expand entity definitions while it is read.
-                    settings.DtdProcessing = DtdProcessing.Prohibit;
-                    settings.XmlResolver = null;
-                    XmlReader reader = XmlReader.Create(fs, settings);
-                    SMSConfig config = (SMSConfig)serializer.Deserialize(reader);
-                    // Values are copied field by field onto this instance, because Deserialize
-                    // returns a new object rather than filling the existing one.
-                    this.Transporte = config.Transporte;
-                    this.Authentication = config.Authentication;
-                    this.PortNum = config.PortNum;
-                    this.maxBufferSize = config.maxBufferSize;
-                    this.maxReceivedMessageSize = config.maxReceivedMessageSize;
-                    fs.Close();
+                    using (FileStream fs = new FileStream(this.AppFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    {
+                        XmlReaderSettings settings = new XmlReaderSettings();
+                        // DTD processing is turned off and no resolver is set, so the file cannot pull
+                        // in external entities or expand entity definitions while it is read.
+                        settings.DtdProcessing = DtdProcessing.Prohibit;
+                        settings.XmlResolver = null;
+                        XmlReader reader = XmlReader.Create(fs, settings);
+                        SMSConfig config = (SMSConfig)serializer.Deserialize(reader);
+                        // Values are copied field by field onto this instance, because Deserialize
+                        // returns a new object rather than filling the existing one.
+                        this.Transporte = config.Transporte;
+                        this.Authentication = config.Authentication;
+                        this.PortNum = config.PortNum;
+                        this.maxBufferSize = config.maxBufferSize;
+                        this.maxReceivedMessageSize = config.maxReceivedMessageSize;
+                    }
                 }
             }
             catch (Exception exc)
